@@ -182,10 +182,10 @@ namespace SplashScreen
                frmSplash.m_sOEM.ToLower().IndexOf("melrorio") > 0 ||
                frmSplash.m_sOEM.ToLower().IndexOf("fenvetia") > 0 )
             {
-                frmSplash.lblUrl.Visible = true;
+                frmSplash.Invoke((MethodInvoker)(() => frmSplash.lblUrl.Visible = true));
             }
             else
-                frmSplash.lblUrl.Visible = false;
+                frmSplash.Invoke((MethodInvoker)(() => frmSplash.lblUrl.Visible = false));
         }
 
         // ----------------------------------------------------------
