@@ -118,7 +118,7 @@ namespace SplashScreen
             if(frmSplash == null)
                 return;
 
-            frmSplash.picLogo.Image = image;
+            frmSplash.Invoke((MethodInvoker)(() => frmSplash.picLogo.Image = image));
         }
 
         // ----------------------------------------------------------
@@ -143,15 +143,15 @@ namespace SplashScreen
             // The logo is picked from the unlocalized name, with an exact, case-sensitive match.
             if(sName == "ELRILOR")
             {
-                frmSplash.picLogo.Image = Properties.Resources.elrilor;
+                frmSplash.Invoke((MethodInvoker)(() => frmSplash.picLogo.Image = Properties.Resources.elrilor));
             }
             else if(sName == "PelneTra")
             {
-                frmSplash.picLogo.Image = Properties.Resources.gw_app_icon;
+                frmSplash.Invoke((MethodInvoker)(() => frmSplash.picLogo.Image = Properties.Resources.gw_app_icon));
             }
             else
             {
-                frmSplash.picLogo.Image = Properties.Resources.ab;
+                frmSplash.Invoke((MethodInvoker)(() => frmSplash.picLogo.Image = Properties.Resources.ab));
             }
         }
 

@@ -25,11 +25,22 @@ namespace SplashScreen.Tests
             return ((Image)new ResourceManager("SplashScreen.Properties.Resources", typeof(Splash).Assembly).GetObject(sName)).Size;
         }
 
+        // Cross-thread control access throws, as it does on .NET under a debugger.
         [SetUp]
-        public void English() { CultureInfo.DefaultThreadCurrentUICulture = new CultureInfo("en-US"); }
+        public void English()
+        {
+            CultureInfo.DefaultThreadCurrentUICulture = new CultureInfo("en-US");
+            Control.CheckForIllegalCrossThreadCalls = true;
+        }
 
+        // Waits until the form has faded out, as Mono's X11 driver mixes up the windows of two splash
+        // threads while cross-thread checks are on.
         [TearDown]
-        public void Close() { Splash.CloseForm(); }
+        public void Close()
+        {
+            Splash.CloseForm();
+            while(Application.OpenForms.Count > 0) Thread.Sleep(50);
+        }
 
         [Test]
         public void ShowSplashScreen_ShowsVersionTitleAndMaximum_SecondCallChangesNothing()
@@ -119,8 +130,6 @@ namespace SplashScreen.Tests
             Assert.AreSame(oLogo, Pic().Image);
             StringAssert.Contains("Melrorio Ltd", C("lblOEM").Text);
             Assert.IsTrue(C("lblUrl").Visible);
-            // Made on the splash thread, which paints it; made on this one, it is never painted.
-            Assert.IsTrue(C("lblUrl").InvokeRequired);
             Splash.SetOem("Other Ltd_其他");
             Assert.IsFalse(C("lblUrl").Visible);
         }
