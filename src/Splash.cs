@@ -240,18 +240,14 @@ namespace SplashScreen
                 m_dtStart = System.DateTime.Now;
             }
 
-            // Get the elapsed time
-            double dblActualMilliSeconds = ElapsedMilliSeconds();
-
-            // Store the time
-            m_alActualTimes.Add(dblActualMilliSeconds);
+            // Store the elapsed time
+            m_alActualTimes.Add(ElapsedMilliSeconds());
         }
 
         // ----------------------------------------------------------
         private double ElapsedMilliSeconds()
         {
-            System.TimeSpan ts = System.DateTime.Now - m_dtStart;
-            return ts.TotalMilliseconds;
+            return (System.DateTime.Now - m_dtStart).TotalMilliseconds;
         }
 
         public static Splash GetSplashScreen()
